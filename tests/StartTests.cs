@@ -1,0 +1,47 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.Devices;
+using Xunit;
+
+namespace RCT2.Tests
+{
+    public class StartTests : FreshStart
+    {
+        [Fact]
+        public void TheOverlayLiesOverTheTaskbarWithItsBarsInside()
+        {
+            Rectangle screen = Screen.PrimaryScreen.Bounds;
+            Bars bars = new Bars();
+
+            Assert.Equal(new Rectangle(0, screen.Height - 40, screen.Width, 40), bars.Bounds);
+            Assert.True(bars.ClientRectangle.Contains(Find(bars, "bar1").Bounds));
+            Assert.True(bars.ClientRectangle.Contains(Find(bars, "bar2").Bounds));
+        }
+
+        [Theory]
+        [InlineData("left")]
+        [InlineData("right")]
+        public void OnAVerticalTaskbarTheBarsGrowInHeight(string edge)
+        {
+            Environment.SetEnvironmentVariable("TASKBAR_EDGE", edge);
+            Rectangle screen = Screen.PrimaryScreen.Bounds;
+            Bars bars = new Bars();
+
+            Assert.Equal(new Rectangle(edge == "left" ? 0 : screen.Width - 40, 0, 40, screen.Height), bars.Bounds);
+            Assert.Equal(40, Find(bars, "bar1").Width);
+            Assert.Equal(40, Find(bars, "bar2").Width);
+            Assert.True(bars.ClientRectangle.Contains(Find(bars, "bar2").Bounds));
+        }
+
+        [Fact]
+        public void BarTwoShowsTheShareOfMemoryInUse()
+        {
+            Bars bars = new Bars();
+            ComputerInfo info = new ComputerInfo();
+            double used = (double)(info.TotalPhysicalMemory - info.AvailablePhysicalMemory) / info.TotalPhysicalMemory;
+
+            Assert.InRange(Find(bars, "bar2").Width, (int)(used * bars.Width) - 2, (int)(used * bars.Width) + 2);
+        }
+    }
+}
