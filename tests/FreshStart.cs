@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,12 +28,54 @@ namespace RCT2.Tests
 
         protected static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         protected static Control Find(Control form, string name)
         {
             return form.Controls.Find(name, true)[0];
+        }
+
+        // Runs act, answering every message box it shows with answer; returns their texts.
+        protected static List<string> Answering(DialogResult answer, Action act)
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "MessageBoxForm" && form.Visible && form.DialogResult == DialogResult.None)
+                    {
+                        shown.Add(Field<string>(form, "msgbox_text"));
+                        form.DialogResult = answer;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        protected static string SettingsLine(string name)
+        {
+            foreach (string line in File.ReadAllLines(SettingsFile))
+            {
+                if (line.StartsWith(name + "\t"))
+                {
+                    return line.Substring(name.Length + 1);
+                }
+            }
+            return null;
         }
     }
 }

@@ -1,0 +1,102 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RCT2.Tests
+{
+    // Bars.checkUpdates against stubs/update_server.py, reached as a proxy.
+    public class UpdateTests : FreshStart, IDisposable
+    {
+        private readonly Process server;
+        private readonly Bars bars;
+        private readonly DateTime before;
+        private readonly int port;
+
+        public UpdateTests()
+        {
+            Settings.autoUpdate = false; //no check of its own in the background at start
+            Settings.writeSettings();
+            bars = new Bars();
+            before = Settings.lastUpdate;
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            server = new Process();
+            server.StartInfo = new ProcessStartInfo("python3", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update_server.py") + " " + port);
+            server.StartInfo.UseShellExecute = false;
+        }
+
+        private void Serve(string arguments)
+        {
+            server.StartInfo.Arguments += " " + arguments;
+            server.Start();
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    new TcpClient("127.0.0.1", port).Close();
+                    return;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(50);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                server.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            WebRequest.DefaultWebProxy = null;
+        }
+
+        [Fact]
+        public void NoNewerVersionSetsLastUpdateToTodayWithoutADialog()
+        {
+            Serve("2.2.2");
+
+            Assert.Empty(Answering(DialogResult.OK, () => bars.checkUpdates(false)));
+            Assert.Equal(DateTime.Today, Settings.lastUpdate.Date);
+            Assert.Equal(DateTime.Today.ToShortDateString(), SettingsLine("lastUpdate"));
+        }
+
+        [Theory]
+        [InlineData("2.2.2", "No updates are available at the current time.")]
+        [InlineData("2.3.0", "A new version is available. Would you like to download and apply the update now?")]
+        public void AForcedCheckComparesVersions(string latest, string message)
+        {
+            Serve(latest);
+
+            Assert.Equal(new[] { message }, Answering(DialogResult.No, () => bars.checkUpdates(true)));
+            Assert.Equal(DateTime.Today, Settings.lastUpdate.Date);
+        }
+
+        [Theory]
+        [InlineData("2.3.0 \"\"")]
+        [InlineData(null)]
+        public void AFailedCheckLeavesLastUpdateAsItWas(string arguments)
+        {
+            if (arguments != null)
+            {
+                Serve(arguments);
+            }
+
+            Assert.Equal(new[] { "Could not check for updates. Please check your internet connection and proxy settings." }, Answering(DialogResult.OK, () => bars.checkUpdates(true)));
+            Assert.Equal(before, Settings.lastUpdate);
+            Assert.Equal(before.ToShortDateString(), SettingsLine("lastUpdate"));
+        }
+    }
+}
