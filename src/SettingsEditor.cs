@@ -11,30 +11,34 @@ namespace RCT2 {
         private BarSettings tempOneSettings;
         private BarSettings tempTwoSettings;
 
+        //the controls are bound through these, so that they follow the temp settings when Swap or a restore replaces them
+        private BindingSource oneSource = new BindingSource();
+        private BindingSource twoSource = new BindingSource();
+
         public SettingsEditor(Bars bars) {
             InitializeComponent();
             loadSettings();
             this.bars = bars;
 
-            chkOneLeftAlign.DataBindings.Add("Checked", tempOneSettings, "leftAligned");
-            numOneWarning.DataBindings.Add("Value", tempOneSettings, "percent0");
-            numOneCritical.DataBindings.Add("Value", tempOneSettings, "percent1");
-            cbBar1.DataBindings.Add("SelectedIndex", tempOneSettings, "varIndex");
-            numOneTick.DataBindings.Add("Value", tempOneSettings, "timer");
+            chkOneLeftAlign.DataBindings.Add("Checked", oneSource, "leftAligned");
+            numOneWarning.DataBindings.Add("Value", oneSource, "percent0");
+            numOneCritical.DataBindings.Add("Value", oneSource, "percent1");
+            cbBar1.DataBindings.Add("SelectedIndex", oneSource, "varIndex");
+            numOneTick.DataBindings.Add("Value", oneSource, "timer");
 
-            btnOneNormal.DataBindings.Add("BackColor", tempOneSettings, "colour0");
-            btnOneWarning.DataBindings.Add("BackColor", tempOneSettings, "colour1");
-            btnOneCritical.DataBindings.Add("BackColor", tempOneSettings, "colour2");
+            btnOneNormal.DataBindings.Add("BackColor", oneSource, "colour0");
+            btnOneWarning.DataBindings.Add("BackColor", oneSource, "colour1");
+            btnOneCritical.DataBindings.Add("BackColor", oneSource, "colour2");
 
-            chkTwoLeftAlign.DataBindings.Add("Checked", tempTwoSettings, "leftAligned");
-            numTwoWarning.DataBindings.Add("Value", tempTwoSettings, "percent0");
-            numTwoCritical.DataBindings.Add("Value", tempTwoSettings, "percent1");
-            cbBar2.DataBindings.Add("SelectedIndex", tempTwoSettings, "varIndex");
-            numTwoTick.DataBindings.Add("Value", tempTwoSettings, "timer");
+            chkTwoLeftAlign.DataBindings.Add("Checked", twoSource, "leftAligned");
+            numTwoWarning.DataBindings.Add("Value", twoSource, "percent0");
+            numTwoCritical.DataBindings.Add("Value", twoSource, "percent1");
+            cbBar2.DataBindings.Add("SelectedIndex", twoSource, "varIndex");
+            numTwoTick.DataBindings.Add("Value", twoSource, "timer");
 
-            btnTwoNormal.DataBindings.Add("BackColor", tempTwoSettings, "colour0");
-            btnTwoWarning.DataBindings.Add("BackColor", tempTwoSettings, "colour1");
-            btnTwoCritical.DataBindings.Add("BackColor", tempTwoSettings, "colour2");
+            btnTwoNormal.DataBindings.Add("BackColor", twoSource, "colour0");
+            btnTwoWarning.DataBindings.Add("BackColor", twoSource, "colour1");
+            btnTwoCritical.DataBindings.Add("BackColor", twoSource, "colour2");
         }
 
         private void btnSave_Click(object sender, EventArgs e) {
@@ -72,6 +76,9 @@ namespace RCT2 {
             btnTwoNormal.BackColor = tempTwoSettings.colours[0];
             btnTwoWarning.BackColor = tempTwoSettings.colours[1];
             btnTwoCritical.BackColor = tempTwoSettings.colours[2];
+
+            oneSource.DataSource = tempOneSettings;
+            twoSource.DataSource = tempTwoSettings;
         }
 
         //load settings into form

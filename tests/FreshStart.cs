@@ -12,13 +12,33 @@ namespace RCT2.Tests
     // Each test starts as the program does on a new machine: a fresh current directory,
     // Settings back at its defaults with settings.rcts written by its static constructor,
     // and the stand-in's taskbar at the bottom of the screen.
-    public abstract class FreshStart
+    public abstract class FreshStart : IDisposable
     {
+        private readonly List<Form> started = new List<Form>();
+
         protected FreshStart()
         {
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             Environment.SetEnvironmentVariable("TASKBAR_EDGE", null);
             typeof(Settings).TypeInitializer.Invoke(null, null);
+        }
+
+        // Starts the overlay as Program.Main does.
+        protected Bars Start()
+        {
+            Bars bars = new Bars();
+            started.Add(bars);
+            return bars;
+        }
+
+        // Closes what the test opened, so that no timer of it runs on in the next test.
+        public virtual void Dispose()
+        {
+            started.AddRange(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            foreach (Form form in started)
+            {
+                form.Dispose();
+            }
         }
 
         protected static string SettingsFile
@@ -36,12 +56,13 @@ namespace RCT2.Tests
             return form.Controls.Find(name, true)[0];
         }
 
-        // Runs act, answering every message box it shows with answer; returns their texts.
+        // Runs act, answering every message box it shows with answer, a little slower than the
+        // overlay's 100 ms positionTimer, as a user would; returns their texts.
         protected static List<string> Answering(DialogResult answer, Action act)
         {
             List<string> shown = new List<string>();
             Timer timer = new Timer();
-            timer.Interval = 50;
+            timer.Interval = 200;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
@@ -64,6 +85,14 @@ namespace RCT2.Tests
                 timer.Dispose();
             }
             return shown;
+        }
+
+        protected static void Pump(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(5); !done() && DateTime.Now < end; System.Threading.Thread.Sleep(5))
+            {
+                Application.DoEvents();
+            }
         }
 
         protected static string SettingsLine(string name)

@@ -12,7 +12,7 @@ namespace RCT2.Tests
         public void TheOverlayLiesOverTheTaskbarWithItsBarsInside()
         {
             Rectangle screen = Screen.PrimaryScreen.Bounds;
-            Bars bars = new Bars();
+            Bars bars = Start();
 
             Assert.Equal(new Rectangle(0, screen.Height - 40, screen.Width, 40), bars.Bounds);
             Assert.True(bars.ClientRectangle.Contains(Find(bars, "bar1").Bounds));
@@ -26,7 +26,7 @@ namespace RCT2.Tests
         {
             Environment.SetEnvironmentVariable("TASKBAR_EDGE", edge);
             Rectangle screen = Screen.PrimaryScreen.Bounds;
-            Bars bars = new Bars();
+            Bars bars = Start();
 
             Assert.Equal(new Rectangle(edge == "left" ? 0 : screen.Width - 40, 0, 40, screen.Height), bars.Bounds);
             Assert.Equal(40, Find(bars, "bar1").Width);
@@ -35,9 +35,35 @@ namespace RCT2.Tests
         }
 
         [Fact]
+        public void TheSettingsWindowOpensAtStartWhenAsked()
+        {
+            Settings.OptionsAtStartup = true;
+            Settings.writeSettings();
+            bool shown = false;
+            Timer timer = new Timer();
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is SettingsEditor && form.Modal)
+                    {
+                        shown = true;
+                        form.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Start();
+            timer.Dispose();
+
+            Assert.True(shown);
+        }
+
+        [Fact]
         public void BarTwoShowsTheShareOfMemoryInUse()
         {
-            Bars bars = new Bars();
+            Bars bars = Start();
             ComputerInfo info = new ComputerInfo();
             double used = (double)(info.TotalPhysicalMemory - info.AvailablePhysicalMemory) / info.TotalPhysicalMemory;
 

@@ -10,7 +10,7 @@ using Xunit;
 namespace RCT2.Tests
 {
     // Bars.checkUpdates against stubs/update_server.py, reached as a proxy.
-    public class UpdateTests : FreshStart, IDisposable
+    public class UpdateTests : FreshStart
     {
         private readonly Process server;
         private readonly Bars bars;
@@ -21,7 +21,7 @@ namespace RCT2.Tests
         {
             Settings.autoUpdate = false; //no check of its own in the background at start
             Settings.writeSettings();
-            bars = new Bars();
+            bars = Start();
             before = Settings.lastUpdate;
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -51,8 +51,9 @@ namespace RCT2.Tests
             }
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
+            base.Dispose();
             try
             {
                 server.Kill();

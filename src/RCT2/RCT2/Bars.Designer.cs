@@ -59,7 +59,6 @@ namespace RCT2
             // 
             // positionTimer
             // 
-            this.positionTimer.Enabled = true;
             this.positionTimer.Tick += new System.EventHandler(this.positionTimer_Tick);
             // 
             // twoTimer

@@ -136,6 +136,7 @@ namespace RCT2
             calculateTwo();
             oneTimer.Start();
             twoTimer.Start();
+            positionTimer.Start();
             if (Settings.OptionsAtStartup)
             {
                 settingsEditor.ShowDialog();
