@@ -39,6 +39,8 @@ namespace RCT2.Tests
             {
                 form.Dispose();
             }
+            File.Delete(SettingsFile);
+            Directory.Delete(Environment.CurrentDirectory);
         }
 
         protected static string SettingsFile
