@@ -48,6 +48,13 @@ namespace RCT2.Tests
             get { return Environment.CurrentDirectory + "\\settings.rcts"; }
         }
 
+        // The share of physical memory in use, as the RAM bar computes it.
+        protected static double MemoryInUse()
+        {
+            Microsoft.VisualBasic.Devices.ComputerInfo info = new Microsoft.VisualBasic.Devices.ComputerInfo();
+            return (double)(info.TotalPhysicalMemory - info.AvailablePhysicalMemory) / info.TotalPhysicalMemory;
+        }
+
         protected static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

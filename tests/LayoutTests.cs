@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.Devices;
 using Xunit;
 
 namespace RCT2.Tests
@@ -51,8 +50,7 @@ namespace RCT2.Tests
             Settings.oneSettings.leftAligned = oneLeft;
             Settings.twoSettings.leftAligned = twoLeft;
             Bars bars = Start(edge, twoIndex);
-            ComputerInfo info = new ComputerInfo();
-            double used = (double)(info.TotalPhysicalMemory - info.AvailablePhysicalMemory) / info.TotalPhysicalMemory;
+            double used = MemoryInUse();
             bool vertical = edge == "left" || edge == "right";
             Control bar1 = Find(bars, "bar1");
             Control bar2 = Find(bars, "bar2");

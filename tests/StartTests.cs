@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.Devices;
 using Xunit;
 
 namespace RCT2.Tests
@@ -64,8 +63,7 @@ namespace RCT2.Tests
         public void BarTwoShowsTheShareOfMemoryInUse()
         {
             Bars bars = Start();
-            ComputerInfo info = new ComputerInfo();
-            double used = (double)(info.TotalPhysicalMemory - info.AvailablePhysicalMemory) / info.TotalPhysicalMemory;
+            double used = MemoryInUse();
 
             Assert.InRange(Find(bars, "bar2").Width, (int)(used * bars.Width) - 2, (int)(used * bars.Width) + 2);
         }
