@@ -1,5 +1,5 @@
 // Stand-in for the Visual Basic runtime's Microsoft.VisualBasic.Devices.ComputerInfo, which Mono lacks:
-// the three members RCT2 reads, taken from /proc/meminfo.
+// the four members RCT2 reads, taken from /proc/meminfo.
 using System;
 using System.IO;
 
@@ -28,6 +28,14 @@ namespace Microsoft.VisualBasic.Devices
             get
             {
                 return readMeminfo("VmallocTotal");
+            }
+        }
+
+        public ulong AvailableVirtualMemory
+        {
+            get
+            {
+                return readMeminfo("VmallocTotal") - readMeminfo("VmallocUsed");
             }
         }
 

@@ -81,16 +81,32 @@ namespace RCT2.Tests
 
         [Theory]
         [InlineData(100, 100, 0)]
-        [InlineData(99, 100, 1)]
-        [InlineData(50, 75, 2)]
+        [InlineData(0, 100, 1)]
+        [InlineData(0, 0, 2)]
         public void TheColourPassesFromNormalToWarningToCritical(int warning, int critical, int colour)
         {
-            Settings.memType = 2; //RAM measured against the virtual memory: the bar stands at nearly 100%
             Settings.fade = false;
-            Settings.oneSettings.percents = new int[] { warning, critical };
             Bars bars = Start("bottom", 1);
+            Settings.oneSettings.percents = new int[] { warning, critical }; //0 lies below what the settings file takes: set as after Save
+            bars.updateFormLocation();
 
             Assert.Equal(Settings.oneSettings.colours[colour].ToArgb(), Find(bars, "bar1").BackColor.ToArgb());
+        }
+
+        // Total memory is virtual and physical (0) or virtual alone (2): the free memory of that kind is taken from it.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        public void TheRamBarCountsTheKindOfMemoryItIsSetTo(int memType)
+        {
+            Settings.memType = memType;
+            Bars bars = Start("bottom", 1);
+            Microsoft.VisualBasic.Devices.ComputerInfo info = new Microsoft.VisualBasic.Devices.ComputerInfo();
+            double total = info.TotalVirtualMemory + (memType == 0 ? info.TotalPhysicalMemory : 0);
+            double free = info.AvailableVirtualMemory + (memType == 0 ? info.AvailablePhysicalMemory : 0);
+            int share = (int)((total - free) / total * bars.Width);
+
+            Assert.InRange(Find(bars, "bar1").Width, share - 2, share + 2);
         }
 
         [Fact]

@@ -85,6 +85,46 @@ namespace RCT2.Tests
             Assert.Equal(DateTime.Today, Settings.lastUpdate.Date);
         }
 
+        // The program as a user starts it, checking by itself at start; xdotool answers Yes to the
+        // offer, and the download fails, as the stand-in serves no HTTPS.
+        [Fact]
+        public void AFailedDownloadPutsTheProgramBackAndSaysSo()
+        {
+            Serve("2.3.0");
+            Settings.autoUpdate = true;
+            Settings.writeSettings();
+            string program = typeof(Bars).Assembly.Location;
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + program + "\"");
+            start.UseShellExecute = false;
+            start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + port;
+            Process rct2 = Process.Start(start);
+            try
+            {
+                Assert.True(XDoTool("search --sync --onlyvisible --name ^Updater$ sleep 1 key --window %1 Return"));
+                Assert.True(XDoTool("search --sync --onlyvisible --name ^OK$")); //the failure is reported
+            }
+            finally
+            {
+                rct2.Kill();
+                rct2.WaitForExit();
+            }
+            Assert.True(File.Exists(program));
+            Assert.False(File.Exists(Path.GetDirectoryName(program) + "\\RCT2_old.exe"));
+        }
+
+        private static bool XDoTool(string arguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("xdotool", arguments);
+            start.UseShellExecute = false;
+            Process xdotool = Process.Start(start);
+            if (!xdotool.WaitForExit(30000))
+            {
+                xdotool.Kill();
+                return false;
+            }
+            return xdotool.ExitCode == 0;
+        }
+
         [Theory]
         [InlineData("2.3.0 \"\"")]
         [InlineData(null)]

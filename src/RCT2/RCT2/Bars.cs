@@ -27,6 +27,7 @@ namespace RCT2
         private int twoLastColor = -1;
         private int oneLastColor = -1;
         private double totalMemory;
+        private int memoryType;
         private Color oneNC;
         private Color twoNC;
         private int onedr;
@@ -155,6 +156,7 @@ namespace RCT2
         public void checkUpdates(object _forced)
         {
             bool forced = (bool)_forced;
+            bool renamed = false;
 
             try
             {
@@ -170,6 +172,7 @@ namespace RCT2
                     if (MessageBox.Show("A new version is available. Would you like to download and apply the update now?", "Updater", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         File.Move(Application.ExecutablePath, Path.GetDirectoryName(Application.ExecutablePath) + "\\RCT2_old.exe");
+                        renamed = true;
                         wc.DownloadFile("https://updates.example/RCT2/RCT2.exe", Path.GetDirectoryName(Application.ExecutablePath) + "\\RCT2.exe");
                         Process.Start(Path.GetDirectoryName(Application.ExecutablePath) + "\\RCT2.exe", "wait");
                         notifyIcon1.Visible = false;
@@ -186,7 +189,12 @@ namespace RCT2
             }
             catch
             {
-                if (forced)
+                if (renamed) //the update failed after the program was renamed: put it back in place of what was downloaded
+                {
+                    File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\RCT2.exe");
+                    File.Move(Path.GetDirectoryName(Application.ExecutablePath) + "\\RCT2_old.exe", Application.ExecutablePath);
+                }
+                if (forced || renamed)
                 {
                     MessageBox.Show("Could not check for updates. Please check your internet connection and proxy settings.");
                 }
@@ -202,6 +210,7 @@ namespace RCT2
         public void updateMemoryData(int type)
         {
             ComputerInfo CI = new Microsoft.VisualBasic.Devices.ComputerInfo();
+            memoryType = type;
 
             if (type == 0)
             {
@@ -392,7 +401,7 @@ namespace RCT2
             if (index == 0) //Memory in Use
             {
                 ComputerInfo CI = new Microsoft.VisualBasic.Devices.ComputerInfo();
-                double Avail = CI.AvailablePhysicalMemory;
+                double Avail = memoryType == 0 ? CI.AvailableVirtualMemory + CI.AvailablePhysicalMemory : memoryType == 1 ? CI.AvailablePhysicalMemory : CI.AvailableVirtualMemory; //free memory of the kind that totalMemory counts
                 return ((totalMemory - Avail) / totalMemory);
             }
             else if (index == 1) //CPU in Use
