@@ -48,11 +48,14 @@ namespace RCT2.Tests
             get { return Environment.CurrentDirectory + "\\settings.rcts"; }
         }
 
-        // The share of physical memory in use, as the RAM bar computes it.
-        protected static double MemoryInUse()
+        // The share of memory in use, as the RAM bar computes it for memType: virtual and physical (0),
+        // physical (1) or virtual (2).
+        protected static double MemoryInUse(int memType = 1)
         {
             Microsoft.VisualBasic.Devices.ComputerInfo info = new Microsoft.VisualBasic.Devices.ComputerInfo();
-            return (double)(info.TotalPhysicalMemory - info.AvailablePhysicalMemory) / info.TotalPhysicalMemory;
+            double total = (memType != 1 ? info.TotalVirtualMemory : 0) + (memType != 2 ? info.TotalPhysicalMemory : 0);
+            double free = (memType != 1 ? info.AvailableVirtualMemory : 0) + (memType != 2 ? info.AvailablePhysicalMemory : 0);
+            return (total - free) / total;
         }
 
         protected static T Field<T>(object owner, string name)

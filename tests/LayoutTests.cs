@@ -101,10 +101,7 @@ namespace RCT2.Tests
         {
             Settings.memType = memType;
             Bars bars = Start("bottom", 1);
-            Microsoft.VisualBasic.Devices.ComputerInfo info = new Microsoft.VisualBasic.Devices.ComputerInfo();
-            double total = info.TotalVirtualMemory + (memType == 0 ? info.TotalPhysicalMemory : 0);
-            double free = info.AvailableVirtualMemory + (memType == 0 ? info.AvailablePhysicalMemory : 0);
-            int share = (int)((total - free) / total * bars.Width);
+            int share = (int)(MemoryInUse(memType) * bars.Width);
 
             Assert.InRange(Find(bars, "bar1").Width, share - 2, share + 2);
         }
