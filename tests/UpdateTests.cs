@@ -112,17 +112,26 @@ namespace RCT2.Tests
             Assert.False(File.Exists(Path.GetDirectoryName(program) + "\\RCT2_old.exe"));
         }
 
+        // Runs xdotool again until it succeeds, for up to 30 seconds: its search walks every window
+        // on the display, and fails when one of them closes under it.
         private static bool XDoTool(string arguments)
         {
-            ProcessStartInfo start = new ProcessStartInfo("xdotool", arguments);
-            start.UseShellExecute = false;
-            Process xdotool = Process.Start(start);
-            if (!xdotool.WaitForExit(30000))
+            for (DateTime end = DateTime.Now.AddSeconds(30); DateTime.Now < end; Thread.Sleep(50))
             {
-                xdotool.Kill();
-                return false;
+                ProcessStartInfo start = new ProcessStartInfo("xdotool", arguments);
+                start.UseShellExecute = false;
+                Process xdotool = Process.Start(start);
+                if (!xdotool.WaitForExit((int)Math.Max(0, (end - DateTime.Now).TotalMilliseconds)))
+                {
+                    xdotool.Kill();
+                    return false;
+                }
+                if (xdotool.ExitCode == 0)
+                {
+                    return true;
+                }
             }
-            return xdotool.ExitCode == 0;
+            return false;
         }
 
         [Theory]
