@@ -1,5 +1,5 @@
 // Stand-in for the Visual Basic runtime's Microsoft.VisualBasic.Devices.ComputerInfo, which Mono lacks:
-// the four members RCT2 reads, taken from /proc/meminfo.
+// the five members RCT2 reads, taken from /proc/meminfo.
 using System;
 using System.IO;
 
